@@ -27,8 +27,8 @@ namespace SolvaLia
         {
             try
             {
-                SmtpClient smtp = new SmtpClient(Smtp);
-                MailMessage objMessage = new MailMessage();
+                using SmtpClient smtp = new SmtpClient(Smtp);
+                using MailMessage objMessage = new MailMessage();
                 // HostName is the server actually contacted, because this replaces the host given
                 // to the constructor.
                 smtp.Host = HostName;
