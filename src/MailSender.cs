@@ -42,8 +42,7 @@ namespace SolvaLia
                 // This must come before Credentials is set, because changing UseDefaultCredentials
                 // resets Credentials.
                 smtp.UseDefaultCredentials = false;
-                NetworkCredential SMTPUserInfo = new NetworkCredential(UserName, Password);
-                smtp.Credentials = SMTPUserInfo;
+                smtp.Credentials = new NetworkCredential(UserName, Password);
                 smtp.Send(objMessage);
                 return "Success";
             }
