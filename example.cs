@@ -1,3 +1,2 @@
 #:project src/MailSender.csproj
-var a = args;
-Console.WriteLine(new SolvaLia.MailSender(a[0], a[0], a[1], a[2]).Send(a[3], a[4], a[5], a[6], a[7]));
+Console.WriteLine(new SolvaLia.MailSender(args[0], args[0], args[1], args[2]).Send(args[3], args[4], args[5], args[6], args[7]));
